@@ -59,7 +59,11 @@ namespace myprocesses
         
         private void Form1_Load(object sender, EventArgs e)
         {
-            DropDownMenuScrollWheelHandler.Enable(true);
+            // Mono's ToolStrip has no ScrollInternal, so the handler's type initializer throws
+            // there; startup goes on without wheel scrolling, as it does for autostart.
+            try
+            { DropDownMenuScrollWheelHandler.Enable(true); }
+            catch { }
             this.Icon = Properties.Resources.iconmulti;
             this.Text = System.Windows.Forms.Application.ProductName;            
             toolsCtxMenu.DropDownItems.Clear();
@@ -570,7 +574,13 @@ namespace myprocesses
                     // The swap must be undone after showing, or a right-click would open this
                     // temporary menu.
                     notifyIcon1.ContextMenuStrip = cm;
-                    typeof(NotifyIcon).GetMethod("ShowContextMenu", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(notifyIcon1, null);
+                    // Mono's NotifyIcon has no ShowContextMenu, so there the menu is shown at the
+                    // pointer instead.
+                    MethodInfo showContextMenu = typeof(NotifyIcon).GetMethod("ShowContextMenu", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (showContextMenu != null)
+                        showContextMenu.Invoke(notifyIcon1, null);
+                    else
+                        cm.Show(Cursor.Position);
                     notifyIcon1.ContextMenuStrip = contextMenuStrip1;
                     break;
             }
