@@ -28,8 +28,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
     }
     public class ChartArea { public string Name { get; set; } public Axis AxisX { get; } = new Axis(); public Axis AxisY { get; } = new Axis(); public ElementPosition Position { get; set; } }
     public class Legend { public string Name { get; set; } public Color BorderColor { get; set; } public int BorderWidth { get; set; } public Docking Docking { get; set; } public Font Font { get; set; } }
-    public class DataPoint { public double YValue; }
-    public class DataPointCollection : List<DataPoint> { public void Add(double y) { Add(new DataPoint { YValue = y }); } }
+    public class DataPoint { public object XValue; public double YValue; }
+    public class DataPointCollection : List<DataPoint> { public void Add(double y) { Add(new DataPoint { YValue = y }); } public void AddXY(object x, double y) { Add(new DataPoint { XValue = x, YValue = y }); } }
     public class Series
     {
         public string Name { get; set; }

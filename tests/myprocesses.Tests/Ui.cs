@@ -1,0 +1,52 @@
+using System;
+using System.Reflection;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace myprocesses.Tests
+{
+    // Reaches the forms' private handlers and fields, the way their designer wiring does.
+    static class Ui
+    {
+        static Form1 main;
+
+        /// <summary>
+        /// The one Form1 of the test run, created and loaded as Program starts it. Never close it:
+        /// its FormClosing ends the process.
+        /// </summary>
+        public static Form1 Main
+        {
+            get
+            {
+                if (main == null)
+                {
+                    main = new Form1();
+                    main.Show();
+                }
+                return main;
+            }
+        }
+
+        /// <summary>
+        /// Ten ticks of Form1's timer: the tenth runs the process scan.
+        /// </summary>
+        public static void Scan()
+        {
+            for (int i = 0; i < 10; i++)
+                Call(Main, "timer1_Tick", Main, EventArgs.Empty);
+        }
+
+        const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, all).GetValue(target);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, all).Invoke(target, args);
+        }
+    }
+}
