@@ -14,5 +14,6 @@ namespace myprocesses.Tests
             ToolStripMenuItem all = Ui.Field<ToolStripMenuItem>(form, "allCtxMenu");
             Assert.Equal("Empty", all.DropDownItems[0].Text);
         }
+
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -38,6 +39,27 @@ namespace myprocesses.Tests
         }
 
         const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>
+        /// Answers the next modal dialog (a MessageBox, or a form shown with ShowDialog) with the
+        /// given result, as a user's click would.
+        /// </summary>
+        public static void Answer(DialogResult result)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Modal)
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        f.DialogResult = result;
+                        return;
+                    }
+            };
+            timer.Start();
+        }
 
         public static T Field<T>(object target, string name)
         {
