@@ -553,7 +553,11 @@ namespace myprocesses
                 // Falls back to the process name when the version info is missing or blank.
                 if (appNameType == appNameTypeEnum.processName || String.IsNullOrWhiteSpace(ps.appName))
                 {
-                    ps.appName = ps.process.ProcessName;
+                    // Mono reads the name from the live process, which may have ended since the
+                    // scan; the entry then keeps no name and is dropped.
+                    try
+                    { ps.appName = ps.process.ProcessName; }
+                    catch { }
                 }
 
                 ProcessStructList[i] = ps;

@@ -204,7 +204,9 @@ namespace myprocesses
 			bool flag = false;
             for (i = 0; i < allProcessMenuList.Count; i++)
             {
-                if (allProcessMenuList[i].Selected)
+                // Mono doesn't select the item before its drop-down opens, so the sender is
+                // matched too.
+                if (allProcessMenuList[i].Selected || allProcessMenuList[i] == sender)
                 {
 					flag = true;
                     break;
