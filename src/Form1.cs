@@ -1145,6 +1145,11 @@ namespace myprocesses
                 formMoved = false;
                 return;
             }
+            // Click is raised for the right button too, whose menu is the form's context menu;
+            // opening both made each close the other.
+            MouseEventArgs me = e as MouseEventArgs;
+            if (me != null && me.Button != MouseButtons.Left)
+                return;
             leftClickEvent(sender);
         }
 
