@@ -377,7 +377,7 @@ namespace myprocesses
         }
 
         /// <summary>
-        /// Finds the top-level item with the same name and turns it into a lazy group. The group
+        /// Finds the top-level item with the same path and turns it into a lazy group. The group
         /// holds the "Empty" placeholder and is filled when it opens. The handler is attached only
         /// once, while the item has no sub-items yet.
         /// </summary>
@@ -388,7 +388,9 @@ namespace myprocesses
             for (; i < menuItem.DropDownItems.Count; i++)
             {
                 string name = menuItem.DropDownItems[i].Name;
-                if (menuItem.DropDownItems[i].Text == ps.appName) 
+                // Matched by path, the key addAllMenuItems groups by: under Mono, programs run by
+                // mono share one path under different names.
+                if (((ProcessStruct)menuItem.DropDownItems[i].Tag).path == ps.path)
                 {
                     break;
                 }

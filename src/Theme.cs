@@ -50,12 +50,13 @@ namespace myprocesses
             setItems(toolStrip.Items);
         }
 
+        /// <summary>
+        /// Items take their colours from the strip or drop-down that holds them.
+        /// </summary>
         static void setItems(ToolStripItemCollection items)
         {
             foreach (ToolStripItem item in items)
             {
-                item.BackColor = backColor;
-                item.ForeColor = foreColor;
                 ToolStripDropDownItem dropDownItem = item as ToolStripDropDownItem;
                 if (dropDownItem == null)
                     continue;
