@@ -9,17 +9,19 @@ export HOME="$(mktemp -d)"
 # Windows always has the Run key; Mono's registry has it once this folder exists.
 mkdir -p "$HOME/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run"
 if [ -z "${DISPLAY:-}" ]; then
-  export DISPLAY=:97
+  n=90; while [ -e /tmp/.X11-unix/X$n ] || [ -e /tmp/.X$n-lock ]; do n=$((n+1)); done
+  export DISPLAY=:$n
   Xvfb "$DISPLAY" -screen 0 1280x800x24 >/dev/null 2>&1 &
   trap 'kill $! 2>/dev/null || true' EXIT
   sleep 1
 fi
+log="$HOME/tests.log"
 cd tests/myprocesses.Tests/bin/Debug/net48
 set +e
-mono "$runner" myprocesses.Tests.dll -noappdomain "$@" | tee /tmp/myprocesses-tests.log
+mono "$runner" myprocesses.Tests.dll -noappdomain "$@" | tee "$log"
 status=${PIPESTATUS[0]}
 set -e
-summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' /tmp/myprocesses-tests.log | tail -1)
+summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' "$log" | tail -1)
 read -r total errors failed skipped <<<"$(echo "$summary" | tr -cd '0-9 ' | xargs)"
 echo "tests: $(( ${total:-0} - ${failed:-0} - ${errors:-0} - ${skipped:-0} )) passed, $(( ${failed:-0} + ${errors:-0} )) failed, ${skipped:-0} skipped"
 exit $status

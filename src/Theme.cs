@@ -12,6 +12,7 @@ namespace myprocesses
     {
         public static Color foreColorDark = Color.FromArgb(230, 230, 230);
         public static Color backColorDark = Color.FromArgb(32, 32, 32);
+        static readonly ToolStripRenderer stripRenderer = new StripRenderer();
         const string classicFontName = "Microsoft Sans Serif";
         const string modernFontName = "Segoe UI";
 
@@ -45,6 +46,7 @@ namespace myprocesses
         /// </summary>
         public static void setMenuTheme(ToolStrip toolStrip)
         {
+            toolStrip.Renderer = stripRenderer;
             toolStrip.BackColor = backColor;
             toolStrip.ForeColor = foreColor;
             setItems(toolStrip.Items);
@@ -127,6 +129,19 @@ namespace myprocesses
                 e.Graphics.FillRectangle(back, 6, 0, textSize.Width, textSize.Height);
             using (Brush fore = new SolidBrush(gb.ForeColor))
                 e.Graphics.DrawString(gb.Text, gb.Font, fore, 6, 0);
+        }
+
+        /// <summary>
+        /// The professional renderer paints a strip's background from its own colour table; this
+        /// one paints it in the strip's BackColor, so menu and status strips follow the theme.
+        /// </summary>
+        class StripRenderer : ToolStripProfessionalRenderer
+        {
+            protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
+            {
+                using (Brush brush = new SolidBrush(e.BackColor))
+                    e.Graphics.FillRectangle(brush, e.AffectedBounds);
+            }
         }
     }
 }
