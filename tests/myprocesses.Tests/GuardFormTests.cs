@@ -55,6 +55,13 @@ namespace myprocesses.Tests
                 try { p.Kill(); } catch { }
         }
 
+        // A kill (SIGKILL) ends the process within moments, so one still running after a short
+        // wait was not killed.
+        static bool RunsOn(Process p)
+        {
+            return !p.WaitForExit(300);
+        }
+
         // Form1's Removed drop-down, newest first, as "name - pid - time".
         static int RemovedCount(Process p)
         {
@@ -119,11 +126,11 @@ namespace myprocesses.Tests
                 Guard(f, "alertMenu");
                 p = Start("600");
                 Ui.Scan();
-                Assert.False(p.HasExited);
+                Assert.True(RunsOn(p));
                 Click(f, "disabledMenu");
                 Assert.Contains(GuardForm.guardItemsList, g => g.processName == name && g.status == statusEnum.disabled);
                 Ui.Scan();
-                Assert.False(p.HasExited);
+                Assert.True(RunsOn(p));
                 Assert.Equal(0, RemovedCount(p));
             }
             finally
@@ -147,7 +154,7 @@ namespace myprocesses.Tests
                 Assert.Equal("Resume", pause.Text);
                 Guard(f, "killMenu");
                 Ui.Scan();
-                Assert.False(p.HasExited);
+                Assert.True(RunsOn(p));
                 pause.PerformClick();
                 Assert.False(GuardForm.paused);
                 Assert.Equal("Pause", pause.Text);
