@@ -10,21 +10,25 @@ namespace myprocesses.Tests
 {
     // Process Guard as Form1's scan uses it. The guarded program is a copy of sleep with a name
     // only these tests use, so no other sleep on the machine is killed.
-    public class GuardFormTests
+    public class GuardFormTests : IDisposable
     {
         const string name = "guardtestsleep";
-        static string path;
+        readonly string dir = Path.Combine(Path.GetTempPath(), "guardtest-" + Guid.NewGuid().ToString("N"));
 
-        static Process Start(string seconds)
+        public GuardFormTests()
         {
-            if (path == null)
-            {
-                string dir = Path.Combine(Path.GetTempPath(), "guardtest-" + Process.GetCurrentProcess().Id);
-                Directory.CreateDirectory(dir);
-                path = Path.Combine(dir, name);
-                File.Copy("/bin/sleep", path, true);
-            }
-            return Process.Start(new ProcessStartInfo(path, seconds) { UseShellExecute = false });
+            Directory.CreateDirectory(dir);
+            File.Copy("/bin/sleep", Path.Combine(dir, name));
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        Process Start(string seconds)
+        {
+            return Process.Start(new ProcessStartInfo(Path.Combine(dir, name), seconds) { UseShellExecute = false });
         }
 
         static GuardForm Open()
