@@ -121,7 +121,7 @@ namespace myprocesses
             if (lvAdded.SelectedItems.Count > 0)
             {
                 int pid = Convert.ToInt32(lvAdded.SelectedItems[0].SubItems[1].Text);
-                ProcListForm.tryProcessList(() => BuildMenu.openProcessByPid(pid));
+                BuildMenu.openProcessByPid(pid);
             }
         }
 

@@ -87,24 +87,6 @@ namespace myprocesses
             TextRenderer.DrawText(e.Graphics, e.Header.Text, e.Font, e.Bounds, Theme.foreColorDark,
                 TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
         }
-        /// <summary>
-        /// Under Mono BuildMenu throws when a process ends while it reads the process list (the
-        /// name of an ended process can't be read), which a busy machine does often; a new try
-        /// reads a new list. After five tries the action is dropped.
-        /// </summary>
-        public static bool tryProcessList(Action action)
-        {
-            for (int i = 0; i < 5; i++)
-            {
-                try
-                {
-                    action();
-                    return true;
-                }
-                catch { }
-            }
-            return false;
-        }
         //------------------------
         /// <summary>
         /// Tag 1 is set by Form1's scan when the process set changed: the list then keeps the
@@ -122,9 +104,7 @@ namespace myprocesses
             if (byScan && listView1.TopItem != null)
                 topPid = listView1.TopItem.Tag;
             //-------------
-            List<ProcessStruct> processList = null;
-            if (!tryProcessList(() => processList = BuildMenu.getOrderedProcessStructList()))
-                return;
+            List<ProcessStruct> processList = BuildMenu.getOrderedProcessStructList();
             ListViewItem selectedItem = null;
             ListViewItem topItem = null;
             listView1.BeginUpdate();
@@ -178,7 +158,7 @@ namespace myprocesses
             if (listView1.SelectedItems.Count > 0)
             {
                 int pid = (int)listView1.SelectedItems[0].Tag;
-                tryProcessList(() => BuildMenu.openProcessByPid(pid));
+                BuildMenu.openProcessByPid(pid);
             }
         }
 
