@@ -62,6 +62,7 @@ namespace myprocesses
                 ToolStripDropDownItem dropDownItem = item as ToolStripDropDownItem;
                 if (dropDownItem == null)
                     continue;
+                dropDownItem.DropDown.Renderer = stripRenderer;
                 dropDownItem.DropDown.BackColor = backColor;
                 dropDownItem.DropDown.ForeColor = foreColor;
                 dropDownItem.DropDownOpened -= dropDown_Opened;
@@ -73,6 +74,7 @@ namespace myprocesses
         static void dropDown_Opened(object sender, System.EventArgs e)
         {
             ToolStripDropDownItem dropDownItem = (ToolStripDropDownItem)sender;
+            dropDownItem.DropDown.Renderer = stripRenderer;
             dropDownItem.DropDown.BackColor = backColor;
             dropDownItem.DropDown.ForeColor = foreColor;
             setItems(dropDownItem.DropDownItems);
@@ -133,10 +135,18 @@ namespace myprocesses
 
         /// <summary>
         /// The professional renderer paints a strip's background from its own colour table; this
-        /// one paints it in the strip's BackColor, so menu and status strips follow the theme.
+        /// one paints it in the strip's BackColor, so menu and status strips follow the theme, and
+        /// greys disabled items whatever their ForeColor.
         /// </summary>
         class StripRenderer : ToolStripProfessionalRenderer
         {
+            protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
+            {
+                if (!e.Item.Enabled)
+                    e.TextColor = SystemColors.GrayText;
+                base.OnRenderItemText(e);
+            }
+
             protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
             {
                 using (Brush brush = new SolidBrush(e.BackColor))

@@ -49,9 +49,9 @@ namespace myprocesses.Tests
             return Ui.Field<ToolStripMenuItem>(Ui.Main, name);
         }
 
-        static ToolStripMenuItem find(ToolStripMenuItem parent, string text)
+        static ToolStripMenuItem find(ToolStripMenuItem parent)
         {
-            return parent.DropDownItems.OfType<ToolStripMenuItem>().Single(x => x.Text == text);
+            return parent.DropDownItems.OfType<ToolStripMenuItem>().Single(x => x.Tag is ProcessStruct && ((ProcessStruct)x.Tag).path == exe.ToLower());
         }
 
         static void openGroup(ToolStripMenuItem group)
@@ -68,7 +68,8 @@ namespace myprocesses.Tests
                 Process first = start(), second = start();
                 ToolStripMenuItem all = menu("allCtxMenu");
                 BuildMenu.build(all, menuTypeEnum.publicall);
-                ToolStripMenuItem group = find(all, "bm-sleep");
+                ToolStripMenuItem group = find(all);
+                Assert.Equal("bm-sleep", group.Text);
                 Assert.Equal("Empty", group.DropDownItems[0].Text);
                 Settings.Default.OnlyProcessID = false;
                 openGroup(group);
