@@ -84,14 +84,9 @@ namespace myprocesses.Tests
             ProcessStruct ps = new ProcessStruct();
             for (int i = 0; i < 100 && ps.process == null; i++)
             {
-                // Under Mono the scan throws when any process on the machine ends during it.
-                try
-                {
-                    foreach (ProcessStruct item in BuildMenu.getOrderedProcessStructList())
-                        if (item.process.Id == pid && !item.path.Contains("mono"))
-                            ps = item;
-                }
-                catch (InvalidOperationException) { }
+                foreach (ProcessStruct item in BuildMenu.getOrderedProcessStructList())
+                    if (item.process.Id == pid && !item.path.Contains("mono"))
+                        ps = item;
                 if (ps.process == null)
                     Thread.Sleep(20);
             }
