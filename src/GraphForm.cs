@@ -159,6 +159,9 @@ namespace myprocesses
                 {
                     DateTime lastTime = DateTime.Now;
                     TimeSpan lastTotalProcessorTime = DataClass.itemList[i].process.TotalProcessorTime;
+                    // Mono reads an ended process's time as 0 where Windows throws.
+                    if (DataClass.itemList[i].process.HasExited)
+                        throw new InvalidOperationException();
                     // Load is the share of all cores used since the last sample: the
                     // processor-time delta over the wall-time delta, divided by the core count.
                     // E.g. 500 ms of processor time over 1000 ms on 4 cores gives 0.125, which the
@@ -431,6 +434,10 @@ namespace myprocesses
 
         private void chart1_Click(object sender, EventArgs e)
         {
+            // Click is raised for the right button too, which opens the chart's context menu.
+            MouseEventArgs me = e as MouseEventArgs;
+            if (me != null && me.Button != MouseButtons.Left)
+                return;
             // Values outside the enum fall to default and do nothing.
             switch ((defaultGraphFormMenuEnum)Properties.Settings.Default.defaultGraphFormMenu)
             {

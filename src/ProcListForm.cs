@@ -98,15 +98,11 @@ namespace myprocesses
             bool byScan = Equals(refreshMenu.Tag, 1);
             refreshMenu.Tag = null;
             object selectedPid = null;
-            object topPid = null;
             if (byScan && listView1.SelectedItems.Count > 0)
                 selectedPid = listView1.SelectedItems[0].Tag;
-            if (byScan && listView1.TopItem != null)
-                topPid = listView1.TopItem.Tag;
             //-------------
             List<ProcessStruct> processList = BuildMenu.getOrderedProcessStructList();
             ListViewItem selectedItem = null;
-            ListViewItem topItem = null;
             listView1.BeginUpdate();
             listView1.Items.Clear();
             imageList1.Images.Clear();
@@ -124,14 +120,10 @@ namespace myprocesses
                     listView1.Items.Add(item);
                     if (item.Tag.Equals(selectedPid))
                         selectedItem = item;
-                    if (item.Tag.Equals(topPid))
-                        topItem = item;
                 }
                 catch { }
             }
             listView1.EndUpdate();
-            if (topItem != null)
-                listView1.TopItem = topItem;
             if (selectedItem != null)
                 selectedItem.Selected = true;
             trimHeader(listView1);

@@ -408,8 +408,12 @@ namespace myprocesses
         {
             if (!SettingsForm.areYouSure("Restart " + Text))
                 return;
-            // The arguments must be read while the process still runs.
+            // The arguments and the real path must be read while the process still runs; ps.path
+            // is lower case, which a case-sensitive file system doesn't find.
             string arguments = getArguments(ps.process.Id);
+            string path = ps.path;
+            try { path = BuildMenu.GetExecutablePathAboveVista(ps.process.Id); }
+            catch { }
             try
             {
                 ps.process.Kill();
@@ -417,7 +421,7 @@ namespace myprocesses
             }
             catch { }
             // The panel follows the new process.
-            try { setProcess(Process.Start(new ProcessStartInfo(ps.path, arguments) { UseShellExecute = false })); }
+            try { setProcess(Process.Start(new ProcessStartInfo(path, arguments) { UseShellExecute = false })); }
             catch { }
         }
         //-------------------------------------

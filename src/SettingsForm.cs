@@ -289,6 +289,8 @@ namespace myprocesses
             Properties.Settings.Default.customTimerInt.Add(nudTimerC.Value.ToString());
             Properties.Settings.Default.customTimerInt.Add(nudTimerD.Value.ToString());
             Properties.Settings.Default.customTimerInt.Add(nudTimerE.Value.ToString());
+            // Mono saves a collection only once it is assigned, not when it changes in place.
+            Properties.Settings.Default.customTimerInt = Properties.Settings.Default.customTimerInt;
             Properties.Settings.Default.seqFormCpuColor = ColorTranslator.ToHtml(pbCPUColor.BackColor);
             Properties.Settings.Default.seqFormRamColor = ColorTranslator.ToHtml(pbRamColor.BackColor);
             Properties.Settings.Default.imageFolder = tbImageFolder.Text;

@@ -41,6 +41,8 @@ namespace myprocesses.Tests
                     Ui.Field<NumericUpDown>(settings, "nudTimerC").Value = 7;
                     Ui.Call(settings, "btnSave_Click", settings, EventArgs.Empty);
                 }
+                // What was saved is what the next start reads.
+                Settings.Default.Reload();
                 Assert.Equal("/usr/local", Settings.Default.customPath);
                 Assert.Equal("7", Settings.Default.customTimerInt[2]);
                 Assert.Same(Form1.cmStrip, Form1.nfIcon.ContextMenuStrip);

@@ -82,8 +82,6 @@ namespace myprocesses.Tests
             GraphForm form = Open(self, busy.Id, killed.Id);
             killed.Kill();
             killed.WaitForExit();
-            // Mono reads an exited process's time as 0 where Windows throws; disposed, it throws.
-            DataClass.itemList[2].process.Dispose();
             // A baseline an hour back gives over 100 %, an hour ahead below 0 %.
             ShiftBaseline(1, -1);
             itemStruct before = DataClass.itemList[0];
@@ -285,7 +283,10 @@ namespace myprocesses.Tests
             Assert.Equal(new[] { "View CPU Total", "View RAM Total", "Legend", "Pause/Resume" }, Texts(select));
             Clicked(form, "selectLeftClickCtxMenu", select.DropDownItems[3]);
             Assert.Equal(3, settings.defaultGraphFormMenu);
-            Ui.Call(form, "chart1_Click", ChartOf(form), EventArgs.Empty);
+            // The right button opens the context menu only.
+            Ui.Call(form, "chart1_Click", ChartOf(form), new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            Assert.Equal("Pause", pause.Text);
+            Ui.Call(form, "chart1_Click", ChartOf(form), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             Assert.Equal("Resume", pause.Text);
             Opening(form, "selectLeftClickCtxMenu");
             Assert.True(((ToolStripMenuItem)select.DropDownItems[3]).Checked);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -56,12 +57,17 @@ namespace myprocesses.Tests
             ListView list = Ui.Field<ListView>(form, "listView1");
             int self = Process.GetCurrentProcess().Id;
             Ui.Scan();
-            Process p = StartSleep();
+            // A copy of sleep whose name sorts above every row.
+            string dir = Path.Combine(Path.GetTempPath(), "listtests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy("/bin/sleep", Path.Combine(dir, "00first"));
+            Process p = Process.Start(new ProcessStartInfo(Path.Combine(dir, "00first"), "600") { UseShellExecute = false });
             try
             {
                 Ui.Scan();
-                Assert.True(Row(list, p.Id, 1) >= 0);
-                Assert.Equal("sleep", list.Items[Row(list, p.Id, 1)].Text);
+                Assert.Equal(0, Row(list, p.Id, 1));
+                Assert.Equal("00first", list.Items[0].Text);
+                Assert.Same(list.Items[0], list.TopItem);
                 list.Items[Row(list, self, 1)].Selected = true;
                 Stop(p);
                 Ui.Scan();
@@ -76,6 +82,7 @@ namespace myprocesses.Tests
             {
                 Stop(p);
                 form.Close();
+                Directory.Delete(dir, true);
             }
         }
 

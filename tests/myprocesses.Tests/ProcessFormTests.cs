@@ -77,6 +77,15 @@ namespace myprocesses.Tests
             return Ended(pid);
         }
 
+        // A copy of the program in a folder of this test's own, deleted by Dispose.
+        string Copy(string file, string name)
+        {
+            tempDir = Path.Combine(Path.GetTempPath(), "procformtests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(tempDir);
+            File.Copy(file, Path.Combine(tempDir, name));
+            return Path.Combine(tempDir, name);
+        }
+
         // Opens the panel as the tray menu does, once the process runs its own executable.
         ProcessForm Open(int pid)
         {
@@ -252,10 +261,7 @@ namespace myprocesses.Tests
             Set("advancedMode", true);
             Set("groupKillWithChild", true);
             // A copy of sh of our own, so the group holds only processes this test starts.
-            tempDir = Path.Combine(Path.GetTempPath(), "procformtests" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(tempDir);
-            string group = Path.Combine(tempDir, "grp");
-            File.Copy("/bin/sh", group);
+            string group = Copy("/bin/sh", "grp");
             int first = Start(group, "-c \"sleep 600 & wait\"", 1);
             int second = Start(group, "-c \"sleep 600 & wait\"", 1);
             List<int> children = Children(first).Concat(Children(second)).ToList();
@@ -272,18 +278,20 @@ namespace myprocesses.Tests
         {
             Set("advancedMode", true);
             Set("enableRestart", true);
-            int pid = Start("sleep", "600");
+            // The menus keep paths in lower case; the file system doesn't.
+            string file = Copy("/bin/sleep", "Sleep");
+            int pid = Start(file, "600");
             ProcessForm panel = Open(pid);
             Click(panel, "restartMenu");
             Assert.True(Gone(pid));
             int newPid = int.Parse(panel.Text.Substring(panel.Text.LastIndexOf(' ') + 1));
             pids.Add(newPid);
             Assert.NotEqual(pid, newPid);
-            Assert.Equal("sleep - " + newPid, panel.Text);
+            Assert.Equal("Sleep - " + newPid, panel.Text);
             string[] args = null;
-            for (int i = 0; i < 100 && (args == null || !args[0].EndsWith("sleep")); i++, Thread.Sleep(20))
+            for (int i = 0; i < 100 && (args == null || args[0] != file); i++, Thread.Sleep(20))
                 args = File.ReadAllText("/proc/" + newPid + "/cmdline").TrimEnd('\0').Split('\0');
-            Assert.EndsWith("sleep", args[0]);
+            Assert.Equal(file, args[0]);
             Assert.Equal(new[] { "600" }, args.Skip(1));
         }
 
