@@ -58,10 +58,8 @@ namespace myprocesses.Tests
             int self = Process.GetCurrentProcess().Id;
             Ui.Scan();
             // A copy of sleep whose name sorts above every row.
-            string dir = Path.Combine(Path.GetTempPath(), "listtests" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            File.Copy("/bin/sleep", Path.Combine(dir, "00first"));
-            Process p = Process.Start(new ProcessStartInfo(Path.Combine(dir, "00first"), "600") { UseShellExecute = false });
+            string first = Ui.Copy("/bin/sleep", "00first");
+            Process p = Process.Start(new ProcessStartInfo(first, "600") { UseShellExecute = false });
             try
             {
                 Ui.Scan();
@@ -82,7 +80,7 @@ namespace myprocesses.Tests
             {
                 Stop(p);
                 form.Close();
-                Directory.Delete(dir, true);
+                Directory.Delete(Path.GetDirectoryName(first), true);
             }
         }
 

@@ -80,10 +80,9 @@ namespace myprocesses.Tests
         // A copy of the program in a folder of this test's own, deleted by Dispose.
         string Copy(string file, string name)
         {
-            tempDir = Path.Combine(Path.GetTempPath(), "procformtests" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(tempDir);
-            File.Copy(file, Path.Combine(tempDir, name));
-            return Path.Combine(tempDir, name);
+            string copy = Ui.Copy(file, name);
+            tempDir = Path.GetDirectoryName(copy);
+            return copy;
         }
 
         // Opens the panel as the tray menu does, once the process runs its own executable.

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -59,6 +60,18 @@ namespace myprocesses.Tests
                     }
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// A copy of the program under the given name, in a new temp folder of its own that the
+        /// caller deletes.
+        /// </summary>
+        public static string Copy(string file, string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "myprocesses-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy(file, Path.Combine(dir, name));
+            return Path.Combine(dir, name);
         }
 
         public static T Field<T>(object target, string name)
