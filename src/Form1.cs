@@ -988,6 +988,8 @@ namespace myprocesses
             // stale tray icon from lingering. Running test processes are killed before exiting.
             e.Cancel = true;
             notifyIcon1.Icon = null;
+            // Mono hides a still visible icon in its finalizer at exit, which hangs there for 40 s.
+            notifyIcon1.Visible = false;
             try
             {
                 Process[] pb2 = Process.GetProcessesByName(processBombName);
