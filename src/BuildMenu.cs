@@ -190,10 +190,10 @@ namespace myprocesses
             {
                 _ps = ProcessStructList[i];
 
-                // Appends a five-digit pid so that equal names sort by pid and every key stays
-                // unique. For example, "notepad" with pid 42 becomes "notepad00042". The suffix is
-                // removed again after sorting.
-                _ps.appName += ProcessStructList[i].process.Id.ToString("00000");
+                // Appends a ten-digit pid, enough for any pid, so that equal names sort by pid and
+                // every key stays unique. For example, "notepad" with pid 42 becomes
+                // "notepad0000000042". The suffix is removed again after sorting.
+                _ps.appName += ProcessStructList[i].process.Id.ToString("0000000000");
 
                 ProcessStructList[i] = _ps;
             }
@@ -204,7 +204,7 @@ namespace myprocesses
             {
                 _ps = ProcessStructList[i];
 
-                _ps.appName = _ps.appName.Remove(_ps.appName.Length - 5, 5);
+                _ps.appName = _ps.appName.Remove(_ps.appName.Length - 10, 10);
 
                 ProcessStructList[i] = _ps;
             }
@@ -294,8 +294,8 @@ namespace myprocesses
         }
 
         /// <summary>
-        /// An existing window is found by its title ending with the pid. A pid of 12 would also
-        /// match a title ending in 112.
+        /// An existing window is found by its title ending with " - " and the pid, as a process
+        /// panel's title does.
         /// </summary>
         public static void openProcessForm(ProcessStruct ps)
         {
@@ -303,7 +303,7 @@ namespace myprocesses
             Form fr = null;
             foreach (Form f in Application.OpenForms)
             {
-                if (f.Text.EndsWith(ps.process.Id.ToString()))
+                if (f.Text.EndsWith(" - " + ps.process.Id.ToString()))
                 {
                     alreadyExsits = true;
                     fr = f;
@@ -512,7 +512,8 @@ namespace myprocesses
                 {
                     // Falls back to the bundled gear image when the icon cannot be extracted, for
                     // example when access is denied.
-                    ps.menuImage = Icon.ExtractAssociatedIcon(ps.path).ToBitmap();
+                    using (Icon icon = Icon.ExtractAssociatedIcon(ps.path))
+                        ps.menuImage = icon.ToBitmap();
                 }
                 catch
                 {

@@ -12,18 +12,20 @@ namespace myprocesses
         public static bool getAutostartInit()
         {
             bool autostart = false;
-            RegistryKey rkApp = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-            object isAutostart = rkApp.GetValue(Application.ProductName);
-            if (isAutostart != null)
+            using (RegistryKey rkApp = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true))
             {
-                if(Application.ExecutablePath == (string)isAutostart) 
+                object isAutostart = rkApp.GetValue(Application.ProductName);
+                if (isAutostart != null)
                 {
-                    autostart = true;
-                }
-                else
-                {
-                    rkApp.DeleteValue(Application.ProductName, false);
-                    autostart = false;
+                    if(Application.ExecutablePath == (string)isAutostart) 
+                    {
+                        autostart = true;
+                    }
+                    else
+                    {
+                        rkApp.DeleteValue(Application.ProductName, false);
+                        autostart = false;
+                    }
                 }
             }
 
@@ -36,14 +38,16 @@ namespace myprocesses
         /// </summary>
         public static void setAutostartRegistry(bool isAutostart)
         {
-            RegistryKey rkApp = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-            if (isAutostart)
+            using (RegistryKey rkApp = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true))
             {
-                rkApp.SetValue(Application.ProductName, Application.ExecutablePath);
-            }
-            else
-            {
-                rkApp.DeleteValue(Application.ProductName, false);
+                if (isAutostart)
+                {
+                    rkApp.SetValue(Application.ProductName, Application.ExecutablePath);
+                }
+                else
+                {
+                    rkApp.DeleteValue(Application.ProductName, false);
+                }
             }
         }
 

@@ -79,7 +79,8 @@ namespace myprocesses
                 Bitmap bitmap = new Bitmap(image);
                 using (Graphics gfx = Graphics.FromImage(bitmap))
                 {
-                    gfx.DrawRectangle(new Pen(color), 0, 0, image.Width - 1, image.Height - 1);
+                    using (Pen pen = new Pen(color))
+                        gfx.DrawRectangle(pen, 0, 0, image.Width - 1, image.Height - 1);
                 }
                 return bitmap;
             }
@@ -179,9 +180,11 @@ namespace myprocesses
                     new float[] { r, g, b, 0, 1 },
                 });
 
-                ImageAttributes attributes = new ImageAttributes();
-                attributes.SetColorMatrix(matrix);
-                G.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, attributes);
+                using (ImageAttributes attributes = new ImageAttributes())
+                {
+                    attributes.SetColorMatrix(matrix);
+                    G.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, attributes);
+                }
             }
             return bmp2;
         }

@@ -101,7 +101,7 @@ namespace myprocesses
 
 			foreach (itemStruct itst in itemList)
 			{
-				if (itst.pid == pid) 
+				if (itst.pid == pid && !itst.killed)
 					break;
 				num++;
 			}

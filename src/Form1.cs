@@ -766,7 +766,8 @@ namespace myprocesses
         private void lbProcCount_Paint(object sender, PaintEventArgs e)
         {
             // This draws a 2-pixel border in the label's text color.
-            e.Graphics.DrawRectangle(new Pen(lbProcCount.ForeColor, 2.0f), this.DisplayRectangle);
+            using (Pen pen = new Pen(lbProcCount.ForeColor, 2.0f))
+                e.Graphics.DrawRectangle(pen, this.DisplayRectangle);
         }
 
         private void addedRemovedMenu_DropDownOpening(object sender, EventArgs e)

@@ -207,14 +207,7 @@ namespace myprocesses
             //-------------------
             for (int i = 0; i < DataClass.itemList.Count; i++)
             {
-                string processName = DataClass.itemList[i].processName;
-                // Names over 15 characters are cut to 15 plus "...", so a 20-character name shows
-                // as 18 characters.
-                if (processName.Length > 15)
-                    processName = processName.Remove(15) + "...";
-                //-----------
-                chart1.Series.Add(processName + " - " +
-                    DataClass.itemList[i].pid.ToString());
+                chart1.Series.Add(getSeriesName(DataClass.itemList[i]));
                 //------------
                 setSeries(i, DataClass.itemList[i]);
                 foreach (var item in DataClass.itemList[i].cpuPercentList)
@@ -251,6 +244,15 @@ namespace myprocesses
             chart1.Series[seriesName].IsVisibleInLegend = legendMenu.Checked;
             chart1.Series[seriesName].ToolTip = seriesName;
             setSeriesLine(seriesName);
+        }
+        string getSeriesName(itemStruct itemStruct)
+        {
+            string processName = itemStruct.processName;
+            // Names over 15 characters are cut to 15 plus "...", so a 20-character name shows
+            // as 18 characters.
+            if (processName.Length > 15)
+                processName = processName.Remove(15) + "...";
+            return processName + " - " + itemStruct.pid.ToString();
         }
         void setSeries(int index, itemStruct itemStruct)
         {
@@ -477,12 +479,14 @@ namespace myprocesses
                     for (int i = 0; i < DataClass.itemList.Count; i++)
                     {
                         var menu = new ToolStripMenuItem();
-                        menu.Name = chart1.Series[i].Name;
-                        menu.Text = chart1.Series[i].Name;
+                        // Named from the entry, not the chart: while paused the chart's series
+                        // still show the list as it was at the last drawn tick.
+                        menu.Name = getSeriesName(DataClass.itemList[i]);
+                        menu.Text = menu.Name;
                         // Tag holds the itemList index that the Remove, Only and Open Process
                         // handlers read back.
                         menu.Tag = i;
-                        menu.Image = getColorImage(chart1.Series[i].Color);
+                        menu.Image = getColorImage(DataClass.itemList[i].color);
                         if (DataClass.itemList[i].killed)
                             menu.Text = "Missed - " + menu.Text;
                         newMenuList.Add(menu);
@@ -731,10 +735,12 @@ namespace myprocesses
                     for (int i = 0; i < DataClass.itemList.Count; i++)
                     {
                         var menu = new ToolStripMenuItem();
-                        menu.Name = chart1.Series[i].Name;
-                        menu.Text = chart1.Series[i].Name;
+                        // Named from the entry, not the chart: while paused the chart's series
+                        // still show the list as it was at the last drawn tick.
+                        menu.Name = getSeriesName(DataClass.itemList[i]);
+                        menu.Text = menu.Name;
                         menu.Tag = i;
-                        menu.Image = getColorImage(chart1.Series[i].Color);
+                        menu.Image = getColorImage(DataClass.itemList[i].color);
                         if (DataClass.itemList[i].killed)
                             menu.Text = "Missed" +
                                 " - " + menu.Text;

@@ -361,13 +361,14 @@ namespace myprocesses
             Properties.Settings.Default.disableHeaderTrim = cbDisableHeaderTrim.Checked;
             Properties.Settings.Default.headerOffset = (int)nudOffset.Value;
             Properties.Settings.Default.timedKillAlert = cbTimedKillAlert.Checked;
-            // An autostart registry failure is ignored, and the other settings are still saved.
+            // An autostart registry failure is shown, and the other settings are still saved.
             try
             {
                 ClassAutostart.setAutostartRegistry(this.cbAutostart.Checked);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Application.ProductName + " Error");
             }
             // actualizeSettings reads the values assigned above back from Settings.Default, so it
             // must run after them.

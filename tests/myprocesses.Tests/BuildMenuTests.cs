@@ -173,14 +173,16 @@ namespace myprocesses.Tests
         public void AutostartIsWrittenAndRemovedAndAStaleValueIsDropped()
         {
             Form1 form = Ui.Main;
-            RegistryKey run = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+            // Under Mono a key sees no change made through a key opened and closed after it, so each
+            // step opens the key anew.
+            Func<RegistryKey> run = () => Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
             using (SettingsForm settings = new SettingsForm(settingsTabEnum.others))
             {
                 settings.Show();
                 Ui.Field<CheckBox>(settings, "cbAutostart").Checked = true;
                 Ui.Call(settings, "btnSave_Click", settings, EventArgs.Empty);
             }
-            Assert.Equal(Application.ExecutablePath, run.GetValue(Application.ProductName));
+            Assert.Equal(Application.ExecutablePath, run().GetValue(Application.ProductName));
             using (SettingsForm settings = new SettingsForm(settingsTabEnum.others))
             {
                 settings.Show();
@@ -188,10 +190,10 @@ namespace myprocesses.Tests
                 Ui.Field<CheckBox>(settings, "cbAutostart").Checked = false;
                 Ui.Call(settings, "btnSave_Click", settings, EventArgs.Empty);
             }
-            Assert.Null(run.GetValue(Application.ProductName));
-            run.SetValue(Application.ProductName, "/elsewhere/myprocesses.exe");
+            Assert.Null(run().GetValue(Application.ProductName));
+            run().SetValue(Application.ProductName, "/elsewhere/myprocesses.exe");
             Assert.False(ClassAutostart.getAutostartInit());
-            Assert.Null(run.GetValue(Application.ProductName));
+            Assert.Null(run().GetValue(Application.ProductName));
         }
     }
 }

@@ -226,6 +226,17 @@ namespace myprocesses.Tests
             Clicked(form, "removeMenu", remove.DropDownItems[0]);
             Clicked(form, "removeMenu", remove.DropDownItems[2]);
             Assert.Equal(new[] { b.Id, c.Id }, DataClass.itemList.Select(x => x.pid));
+            // Paused, the chart still shows the removed entry; the menus list what is held, as
+            // the chart does once running again.
+            ToolStripMenuItem pause = M(form, "pauseMenu");
+            pause.PerformClick();
+            Tick(form);
+            Opening(form, "removeMenu");
+            Opening(form, "enableMenu");
+            pause.PerformClick();
+            Tick(form);
+            Assert.Equal(chart.Series.Select(s => s.Name), Texts(remove));
+            Assert.Equal(chart.Series.Select(s => "+ " + s.Name).Concat(new[] { "", "Enable All", "Only" }), Texts(enable));
             Clicked(form, "removeMenu", remove.DropDownItems[0]);
             Tick(form);
             // With one entry there is no Enable All or Only.

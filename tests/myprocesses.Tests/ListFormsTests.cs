@@ -57,14 +57,19 @@ namespace myprocesses.Tests
             ListView list = Ui.Field<ListView>(form, "listView1");
             int self = Process.GetCurrentProcess().Id;
             Ui.Scan();
-            // A copy of sleep whose name sorts above every row.
+            // A copy of sleep whose name sorts above every row, with a six-digit pid: the kernel
+            // hands out the pid after ns_last_pid, once pid_max (32768 in a container) allows it.
             string first = Ui.Copy("/bin/sleep", "00first");
+            File.WriteAllText("/proc/sys/kernel/pid_max", "4194304");
+            File.WriteAllText("/proc/sys/kernel/ns_last_pid", "199999");
             Process p = Process.Start(new ProcessStartInfo(first, "600") { UseShellExecute = false });
             try
             {
                 Ui.Scan();
                 Assert.Equal(0, Row(list, p.Id, 1));
                 Assert.Equal("00first", list.Items[0].Text);
+                Assert.InRange(p.Id, 100000, 999999);
+                Assert.Equal("00first", list.Items[0].SubItems[2].Text);
                 Assert.Same(list.Items[0], list.TopItem);
                 list.Items[Row(list, self, 1)].Selected = true;
                 Stop(p);
