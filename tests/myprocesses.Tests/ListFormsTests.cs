@@ -59,9 +59,9 @@ namespace myprocesses.Tests
             Ui.Scan();
             // A copy of sleep whose name sorts above every row, with a six-digit pid: the kernel
             // hands out the pid after ns_last_pid, once pid_max (32768 in a container) allows it.
-            string first = Ui.Copy("/bin/sleep", "00first");
             File.WriteAllText("/proc/sys/kernel/pid_max", "4194304");
             File.WriteAllText("/proc/sys/kernel/ns_last_pid", "199999");
+            string first = Ui.Copy("/bin/sleep", "00first");
             Process p = Process.Start(new ProcessStartInfo(first, "600") { UseShellExecute = false });
             try
             {
