@@ -29,6 +29,9 @@ namespace myprocesses.Tests
             Process child = Process.Start(new ProcessStartInfo("sh", "-c \"nice -n -20 sh -c 'while :; do :; done' & echo $!; wait\"")
                 { UseShellExecute = false, RedirectStandardOutput = true });
             Process busy = Process.GetProcessById(int.Parse(child.StandardOutput.ReadLine()));
+            // The test run's own process may be busier for a while (its start-up); it is passed over.
+            string self = Process.GetCurrentProcess().ProcessName;
+            Func<Series, DataPoint> top = s => s.Points.First(p => (string)p.XValue != self);
             try
             {
                 Ui.Call(form, "timer1_Tick", form, EventArgs.Empty);
@@ -37,21 +40,21 @@ namespace myprocesses.Tests
                 {
                     Thread.Sleep(1000);
                     Ui.Call(form, "timer1_Tick", form, EventArgs.Empty);
-                    if ((string)chart.Series["CPU"].Points[0].XValue == busy.ProcessName)
+                    if ((string)top(chart.Series["CPU"]).XValue == busy.ProcessName)
                         break;
                 }
                 Series cpu = chart.Series["CPU"];
                 Series ram = chart.Series["RAM"];
                 Assert.Equal(15, cpu.Points.Count);
                 Assert.Equal(15, ram.Points.Count);
-                Assert.Equal(busy.ProcessName, cpu.Points[0].XValue);
-                Assert.Equal(busy.ProcessName, ram.Points[0].XValue);
+                Assert.Equal(busy.ProcessName, top(cpu).XValue);
+                Assert.Equal(busy.ProcessName, top(ram).XValue);
                 // Part of one core (others share it), as a percent of all cores.
-                Assert.InRange(cpu.Points[0].YValue, 10.0 / Environment.ProcessorCount, 105.0 / Environment.ProcessorCount);
+                Assert.InRange(top(cpu).YValue, 10.0 / Environment.ProcessorCount, 105.0 / Environment.ProcessorCount);
                 Assert.Equal(cpu.Points.Select(p => p.YValue).OrderByDescending(y => y), cpu.Points.Select(p => p.YValue));
                 busy.Refresh();
                 double ramShare = busy.WorkingSet64 / 1048576.0 * 100 / Form1.totalMemoryMB;
-                Assert.InRange(ram.Points[0].YValue, ramShare * 0.9, ramShare * 1.1);
+                Assert.InRange(top(ram).YValue, ramShare * 0.9, ramShare * 1.1);
             }
             finally
             {
