@@ -299,19 +299,19 @@ namespace myprocesses
         /// </summary>
         public static void openProcessForm(ProcessStruct ps)
         {
-            bool alreadyExsits = false;
+            bool alreadyExists = false;
             Form fr = null;
             foreach (Form f in Application.OpenForms)
             {
                 if (f.Text.EndsWith(" - " + ps.process.Id.ToString()))
                 {
-                    alreadyExsits = true;
+                    alreadyExists = true;
                     fr = f;
 
                     break;
                 }
             }
-            if (alreadyExsits)
+            if (alreadyExists)
             {
                 if (fr.WindowState == FormWindowState.Minimized)
                 {
@@ -346,23 +346,23 @@ namespace myprocesses
         /// </summary>
         private static void sortMenu()
         {
-            List<string> valami = new List<string>();
-            List<ProcessStruct> valami2 = new List<ProcessStruct>();
+            List<string> sortedNames = new List<string>();
+            List<ProcessStruct> sortedList = new List<ProcessStruct>();
 
             foreach (ProcessStruct ps in ProcessStructList)
             {
-                valami.Add(ps.appName);
+                sortedNames.Add(ps.appName);
             }
 
-            valami.Sort();
+            sortedNames.Sort();
 
-            foreach (string s in valami)
+            foreach (string s in sortedNames)
             {
                 for (int i = 0; i < ProcessStructList.Count; i++)
                 {
                     if (!String.IsNullOrEmpty(s) && s == ProcessStructList[i].appName)
                     {
-                        valami2.Add(ProcessStructList[i]);
+                        sortedList.Add(ProcessStructList[i]);
 
                         ProcessStruct ps = ProcessStructList[i];
                         ps.appName = "Szia Kicsi Cica!!!";
@@ -373,7 +373,7 @@ namespace myprocesses
                 }
             }
 
-            ProcessStructList = valami2;
+            ProcessStructList = sortedList;
         }
 
         /// <summary>
@@ -423,17 +423,17 @@ namespace myprocesses
 
             menuItem.DropDownItems.Clear();
 
-            List<ProcessStruct> valami = new List<ProcessStruct>();
+            List<ProcessStruct> groupList = new List<ProcessStruct>();
 
             foreach (ProcessStruct ps1 in ProcessStructList)
             {
                 if (ps1.path == ps.path)
                 {
-                    valami.Add(ps1);
+                    groupList.Add(ps1);
                 }
             }
 
-            ProcessStructList = valami;
+            ProcessStructList = groupList;
 
             getAppName();
             getIcon();

@@ -94,7 +94,7 @@ namespace myprocesses
 			}
 			return result;
 		}
-		public static void egzistItemMoveFirst(int pid)
+		public static void existItemMoveFirst(int pid)
 		{
 			// If pid is absent, num ends at Count and the indexer throws.
 			int num = 0;

@@ -25,7 +25,7 @@ namespace myprocesses
         private int elementCount = 0;
         private const int minElementCount = 15;
         public static List<ToolStripMenuItem> allProcessMenuListRef;
-        public static ToolStripMenuItem showGraoh;
+        public static ToolStripMenuItem showGraph;
         private PerformanceCounter cpuCounter;
         private PerformanceCounter ramCounter;
         private int prevProcCount;
@@ -84,7 +84,7 @@ namespace myprocesses
             nfIcon = notifyIcon1;
             cmStrip = contextMenuStrip1;
             allProcessMenuListRef = allProcessMenuList;
-            showGraoh = showGraphMenu;
+            showGraph = showGraphMenu;
 
             if (IsAdministrator())
                 userOrAdminText = "Admin mode";
@@ -433,7 +433,7 @@ namespace myprocesses
                 {
                     ProcListForm tr = (ProcListForm)Application.OpenForms["ProcListForm"];
                     if (tr != null)
-                    { tr.refreshMenu.Tag = 1;tr.listViewReflesh(); }
+                    { tr.refreshMenu.Tag = 1;tr.listViewRefresh(); }
                 }
                 catch { }
                 try
@@ -598,18 +598,18 @@ namespace myprocesses
         
         private void cpuStressMenu_Click(object sender, EventArgs e)
         {
-            bool alreadyOpenned = false;
+            bool alreadyOpened = false;
             Form openedForm = null;
             foreach (Form fl in Application.OpenForms)
             {
                 if (fl is CpuStressForm)
                 {
-                    alreadyOpenned = true;
+                    alreadyOpened = true;
                     openedForm = fl;
                     break;
                 }                
             }
-            if (alreadyOpenned)
+            if (alreadyOpened)
             {
                 openedForm.WindowState = FormWindowState.Normal;
                 openedForm.Activate();
@@ -621,18 +621,18 @@ namespace myprocesses
         
         private void showGraphMenu_Click(object sender, EventArgs e)
         {
-           bool alreadyOpenned = false;
+           bool alreadyOpened = false;
             Form openedForm = null;
             foreach (Form fl in Application.OpenForms)
             {
                 if (fl is GraphForm)
                 {
-                    alreadyOpenned = true;
+                    alreadyOpened = true;
                     openedForm = fl;
                     break;
                 }
             }
-            if (alreadyOpenned)
+            if (alreadyOpened)
             {         
                openedForm.Show();       
                 openedForm.WindowState = FormWindowState.Normal;
@@ -863,18 +863,18 @@ namespace myprocesses
         
         private void processGuardMenu_Click(object sender, EventArgs e)
         {
-            bool alreadyOpenned = false;
+            bool alreadyOpened = false;
             Form openedForm = null;
             foreach (Form fl in Application.OpenForms)
             {
                 if (fl is GuardForm)
                 {
-                    alreadyOpenned = true;
+                    alreadyOpened = true;
                     openedForm = fl;
                     break;
                 }
             }
-            if (alreadyOpenned)
+            if (alreadyOpened)
             {
                 openedForm.WindowState = FormWindowState.Normal;
                 openedForm.Activate();

@@ -25,7 +25,7 @@ namespace myprocesses
             Text = "Process List";
             fontSettings();
             setTheme();
-            listViewReflesh();
+            listViewRefresh();
             //-----------------------
             toolStripStartMenu.Text = Form1.startMenuText;
             timer1.Start();
@@ -93,7 +93,7 @@ namespace myprocesses
         /// selected process and the top row where the user left them. A click on Refresh leaves
         /// Tag empty and rebuilds the list from the top.
         /// </summary>
-        public void listViewReflesh()
+        public void listViewRefresh()
         {
             bool byScan = Equals(refreshMenu.Tag, 1);
             refreshMenu.Tag = null;
@@ -142,7 +142,7 @@ namespace myprocesses
 
         private void refreshMenu_Click(object sender, EventArgs e)
         {
-            listViewReflesh();
+            listViewRefresh();
         }
 
         private void listView1_ItemActivate(object sender, EventArgs e)

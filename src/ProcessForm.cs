@@ -435,7 +435,7 @@ namespace myprocesses
                 {
                     // A process already on the graph is moved to the newest place instead.
                     if (DataClass.findPid(pid))
-                        DataClass.egzistItemMoveFirst(pid);
+                        DataClass.existItemMoveFirst(pid);
                     else DataClass.addProcess(pid);
                 }
             });
@@ -443,8 +443,8 @@ namespace myprocesses
             newThread.Join();
             // Form1 disables the menu while the graph list is empty, and a disabled item ignores
             // PerformClick.
-            Form1.showGraoh.Enabled = true;
-            Form1.showGraoh.PerformClick();
+            Form1.showGraph.Enabled = true;
+            Form1.showGraph.PerformClick();
         }
 
         private void timerMenus_DropDownOpening(object sender, EventArgs e)

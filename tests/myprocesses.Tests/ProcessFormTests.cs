@@ -215,7 +215,7 @@ namespace myprocesses.Tests
                 Menu(panel, "addGraphMenu").PerformClick();
                 Assert.Equal(new[] { pidA }, DataClass.itemList.Select(i => i.pid));
                 Assert.True(Application.OpenForms["GraphForm"].Visible);
-                Assert.True(Form1.showGraoh.Enabled);
+                Assert.True(Form1.showGraph.Enabled);
 
                 lock (DataClass.itemList)
                     DataClass.addProcess(pidB);
