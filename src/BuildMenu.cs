@@ -387,7 +387,6 @@ namespace myprocesses
             int i = 0;
             for (; i < menuItem.DropDownItems.Count; i++)
             {
-                string name = menuItem.DropDownItems[i].Name;
                 // Matched by path, the key addAllMenuItems groups by: under Mono, programs run by
                 // mono share one path under different names.
                 if (((ProcessStruct)menuItem.DropDownItems[i].Tag).path == ps.path)
@@ -396,16 +395,14 @@ namespace myprocesses
                 }
             }
 
-            ToolStripItem item = menuItem.DropDownItems[i];
-
-            ToolStripMenuItem subMenuItem = (ToolStripMenuItem)item;
+            ToolStripMenuItem subMenuItem = (ToolStripMenuItem)menuItem.DropDownItems[i];
             if (subMenuItem.HasDropDownItems == false)
             {
                 menuSetEmpty(subMenuItem);
 
                 subMenuItem.DropDownOpening += new EventHandler(MenuItem_DropDownOpening);
-                int dropMaxHei = Properties.Settings.Default.menuMaxHeight;
-                subMenuItem.DropDown.MaximumSize = new Size(0, dropMaxHei);
+                int maxMenuHeight = Properties.Settings.Default.menuMaxHeight;
+                subMenuItem.DropDown.MaximumSize = new Size(0, maxMenuHeight);
             }
         }
 
@@ -470,7 +467,7 @@ namespace myprocesses
         {
             foreach (ToolStripMenuItem _menuItem in menuItem.DropDownItems)
             {
-                _menuItem.Text = ((ProcessStruct)(_menuItem).Tag).process.Id.ToString();
+                _menuItem.Text = ((ProcessStruct)_menuItem.Tag).process.Id.ToString();
             }
         }
 

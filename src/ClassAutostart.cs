@@ -14,10 +14,10 @@ namespace myprocesses
             bool autostart = false;
             using (RegistryKey rkApp = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true))
             {
-                object isAutostart = rkApp.GetValue(Application.ProductName);
-                if (isAutostart != null)
+                object autostartPath = rkApp.GetValue(Application.ProductName);
+                if (autostartPath != null)
                 {
-                    if(Application.ExecutablePath == (string)isAutostart) 
+                    if(Application.ExecutablePath == (string)autostartPath) 
                     {
                         autostart = true;
                     }

@@ -164,8 +164,8 @@ namespace myprocesses
         /// </summary>
         public static Bitmap ChangeToColor(Bitmap bmp, Color c)
         {
-            Bitmap bmp2 = new Bitmap(bmp.Width, bmp.Height);
-            using (Graphics G = Graphics.FromImage(bmp2))
+            Bitmap coloredBitmap = new Bitmap(bmp.Width, bmp.Height);
+            using (Graphics gfx = Graphics.FromImage(coloredBitmap))
             {
                 float r = (float)c.R / 255;
                 float g = (float)c.G / 255;
@@ -183,10 +183,10 @@ namespace myprocesses
                 using (ImageAttributes attributes = new ImageAttributes())
                 {
                     attributes.SetColorMatrix(matrix);
-                    G.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, attributes);
+                    gfx.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, attributes);
                 }
             }
-            return bmp2;
+            return coloredBitmap;
         }
 
         /// <summary>

@@ -72,19 +72,18 @@ namespace myprocesses
 			else
 			{
 				Color freeColor = Color.Black;
-				Color[] array = DataClass.seriesColor;
-				foreach (Color color in array)
+				foreach (Color color in DataClass.seriesColor)
 				{
-					bool flag = false;
-					foreach (itemStruct itemStruct in DataClass.itemList)
+					bool colorUsed = false;
+					foreach (itemStruct item in DataClass.itemList)
 					{
-						if (color == itemStruct.color)
+						if (color == item.color)
 						{
-							flag = true;
+							colorUsed = true;
 							break;
 						}
 					}
-					if (!flag)
+					if (!colorUsed)
 					{
 						freeColor = color;
 						break;
@@ -96,18 +95,18 @@ namespace myprocesses
 		}
 		public static void existItemMoveFirst(int pid)
 		{
-			// If pid is absent, num ends at Count and the indexer throws.
-			int num = 0;
+			// If pid is absent, index ends at Count and the indexer throws.
+			int index = 0;
 
 			foreach (itemStruct itst in itemList)
 			{
 				if (itst.pid == pid && !itst.killed)
 					break;
-				num++;
+				index++;
 			}
 
-			itemStruct item = itemList[num];
-			itemList.RemoveAt(num);
+			itemStruct item = itemList[index];
+			itemList.RemoveAt(index);
 			itemList.Add(item);
 		}
 
@@ -148,9 +147,9 @@ namespace myprocesses
 		{
 			// itemStruct is a value type here, so the list element is copied, changed and written
 			// back; setting killed on the indexer result would not stick.
-			itemStruct itemStruct = DataClass.itemList[index];
-			itemStruct.killed = true;
-			DataClass.itemList[index] = itemStruct;
+			itemStruct item = DataClass.itemList[index];
+			item.killed = true;
+			DataClass.itemList[index] = item;
 		}
 	}
 }

@@ -128,11 +128,11 @@ namespace myprocesses
             // The history form is created invisible (opacity 0, not in the taskbar) so it is
             // already open and can be found by name when processCount refreshes it.
             // processHistoryMenu_Click makes it visible again.
-            HistoryForm tr = new HistoryForm();
-            tr.ShowInTaskbar = false;
-            tr.Opacity = 0;
-            tr.Show();
-            tr.Hide();
+            HistoryForm historyForm = new HistoryForm();
+            historyForm.ShowInTaskbar = false;
+            historyForm.Opacity = 0;
+            historyForm.Show();
+            historyForm.Hide();
         }
         
         private void setTheme()
@@ -201,18 +201,18 @@ namespace myprocesses
         private void Item_DropDownOpening(object sender, EventArgs e)
         {
 			int i;
-			bool flag = false;
+			bool found = false;
             for (i = 0; i < allProcessMenuList.Count; i++)
             {
                 // Mono doesn't select the item before its drop-down opens, so the sender is
                 // matched too.
                 if (allProcessMenuList[i].Selected || allProcessMenuList[i] == sender)
                 {
-					flag = true;
+					found = true;
                     break;
                 }                
             }
-           if (flag)
+           if (found)
             {
                 // The drop-down is rebuilt on every open. elementCount feeds the Home/End jump in
                 // contextMenuStrip1_MouseClick.
@@ -251,9 +251,9 @@ namespace myprocesses
         
         private void settingsCtxMenu_Click(object sender, EventArgs e)
         {
-            using (SettingsForm SettingsForm = new SettingsForm(settingsTabEnum.contextMenu))
+            using (SettingsForm settingsForm = new SettingsForm(settingsTabEnum.contextMenu))
             {
-                SettingsForm.ShowDialog();
+                settingsForm.ShowDialog();
             }
         }       
         
@@ -398,18 +398,18 @@ namespace myprocesses
                             // with the guarded name.
                             if ((!killedList.Any()) && !GuardForm.paused)
                             {
-                                foreach (GuardForm.guardStruct gardList in GuardForm.guardItemsList)
+                                foreach (GuardForm.guardStruct guardItem in GuardForm.guardItemsList)
                                 {
-                                    if (gardList.status == statusEnum.onlyAlert)
+                                    if (guardItem.status == statusEnum.onlyAlert)
                                     {
                                         foreach (string addedAlert in addedList)
                                         {
-                                            if (addedAlert.StartsWith(gardList.processName))
+                                            if (addedAlert.StartsWith(guardItem.processName))
                                                 guardAlertAdded = true;
                                         }
                                         foreach (string removedAlert in removedList)
                                         {
-                                            if (removedAlert.StartsWith(gardList.processName))
+                                            if (removedAlert.StartsWith(guardItem.processName))
                                                 guardAlertRemoved = true;
                                         }
                                         if (guardAlertAdded || guardAlertRemoved)
@@ -431,16 +431,16 @@ namespace myprocesses
             {                  
                 try
                 {
-                    ProcListForm tr = (ProcListForm)Application.OpenForms["ProcListForm"];
-                    if (tr != null)
-                    { tr.refreshMenu.Tag = 1;tr.listViewRefresh(); }
+                    ProcListForm procListForm = (ProcListForm)Application.OpenForms["ProcListForm"];
+                    if (procListForm != null)
+                    { procListForm.refreshMenu.Tag = 1;procListForm.listViewRefresh(); }
                 }
                 catch { }
                 try
                 {
-                    HistoryForm tr1 = (HistoryForm)Application.OpenForms["HistoryForm"];
-                    if (tr1 != null)
-                        tr1.refreshMenu.PerformClick();
+                    HistoryForm historyForm = (HistoryForm)Application.OpenForms["HistoryForm"];
+                    if (historyForm != null)
+                        historyForm.refreshMenu.PerformClick();
                 }
                 catch { }
             }
@@ -450,23 +450,23 @@ namespace myprocesses
             // alert on exit, then a general change.
             if (Properties.Settings.Default.guardKilled && killedList.Any())
             {
-                SoundPlayer player1 = new SoundPlayer(Properties.Resources.killprocess);
-                player1.Play();
+                SoundPlayer player = new SoundPlayer(Properties.Resources.killprocess);
+                player.Play();
             }
             else if (Properties.Settings.Default.guardAlert & guardAlertAdded)
             {
-                SoundPlayer player2 = new SoundPlayer(Properties.Resources.alertonly);
-                player2.Play();
+                SoundPlayer player = new SoundPlayer(Properties.Resources.alertonly);
+                player.Play();
             }
             else if (Properties.Settings.Default.guardAlert & guardAlertRemoved)
             {
-                SoundPlayer player3 = new SoundPlayer(Properties.Resources.alertonly2);
-                player3.Play();
+                SoundPlayer player = new SoundPlayer(Properties.Resources.alertonly2);
+                player.Play();
             }
             else if (Properties.Settings.Default.panelAlert & changed)
             {
-                SoundPlayer player4 = new SoundPlayer(Properties.Resources.panel);
-                player4.Play();
+                SoundPlayer player = new SoundPlayer(Properties.Resources.panel);
+                player.Play();
             }
             
 
@@ -590,9 +590,9 @@ namespace myprocesses
         
         private void NewItem_Click(object sender, EventArgs e)
         {
-            using (SettingsForm SettingsForm = new SettingsForm(settingsTabEnum.customize))
+            using (SettingsForm settingsForm = new SettingsForm(settingsTabEnum.customize))
             {
-                SettingsForm.ShowDialog();
+                settingsForm.ShowDialog();
             }
         }
         
@@ -615,8 +615,8 @@ namespace myprocesses
                 openedForm.Activate();
                 return;
             }
-            CpuStressForm CpuStressForm = new CpuStressForm();
-            CpuStressForm.Show();
+            CpuStressForm cpuStressForm = new CpuStressForm();
+            cpuStressForm.Show();
         }
         
         private void showGraphMenu_Click(object sender, EventArgs e)
@@ -639,8 +639,8 @@ namespace myprocesses
                 openedForm.Activate();
                 return;
             }
-            GraphForm GraphForm = new GraphForm();
-            GraphForm.Show();
+            GraphForm graphForm = new GraphForm();
+            graphForm.Show();
 
         }
         
@@ -880,8 +880,8 @@ namespace myprocesses
                 openedForm.Activate();
                 return;
             }
-            GuardForm GuardForm = new GuardForm();
-            GuardForm.Show();
+            GuardForm guardForm = new GuardForm();
+            guardForm.Show();
         }
         
         private const string processBombName = "processBomb";
@@ -993,10 +993,10 @@ namespace myprocesses
             notifyIcon1.Visible = false;
             try
             {
-                Process[] pb2 = Process.GetProcessesByName(processBombName);
-                foreach (Process p2 in pb2)
+                Process[] pb = Process.GetProcessesByName(processBombName);
+                foreach (Process p in pb)
                 {                    
-                    p2.Kill();
+                    p.Kill();
                 }
             }catch { }
             System.Environment.Exit(0);
@@ -1013,12 +1013,10 @@ namespace myprocesses
         {
             try
             {
-                string f1 = "https://www.file.net/process/";
-                string f2 = ".exe.html";
                 // The name is the text before the first " - ", lowercased, and is used to build
                 // the info page address.
-                string procName = menuText.Split(new[] { " - " }, StringSplitOptions.None).First().ToLower(); ;
-                string fullPath = f1 + procName + f2;
+                string procName = menuText.Split(new[] { " - " }, StringSplitOptions.None).First().ToLower();
+                string fullPath = "https://www.file.net/process/" + procName + ".exe.html";
                 Process.Start(fullPath);
             }
             catch { }
@@ -1030,9 +1028,9 @@ namespace myprocesses
             openedForm = Application.OpenForms["ProcListForm"];
             if (openedForm == null)
             {
-                ProcListForm ProcessListForm = new ProcListForm();
-                ProcessListForm.WindowState = FormWindowState.Normal;
-                ProcessListForm.Show();
+                ProcListForm procListForm = new ProcListForm();
+                procListForm.WindowState = FormWindowState.Normal;
+                procListForm.Show();
             }
             else
             {
@@ -1158,20 +1156,20 @@ namespace myprocesses
 
         private void processHistoryMenu_Click(object sender, EventArgs e)
         {
-            HistoryForm HistoryForm = (HistoryForm)Application.OpenForms["HistoryForm"];       
-            if (HistoryForm == null)
+            HistoryForm historyForm = (HistoryForm)Application.OpenForms["HistoryForm"];       
+            if (historyForm == null)
             {
-                HistoryForm = new HistoryForm();
-                HistoryForm.WindowState = FormWindowState.Normal;
-                HistoryForm.Show();
+                historyForm = new HistoryForm();
+                historyForm.WindowState = FormWindowState.Normal;
+                historyForm.Show();
             }
             else
             {
-                HistoryForm.ShowInTaskbar = true;
-                HistoryForm.Opacity = 100;
-                HistoryForm.Show();
-                HistoryForm.WindowState = FormWindowState.Normal;
-                HistoryForm.Activate();
+                historyForm.ShowInTaskbar = true;
+                historyForm.Opacity = 100;
+                historyForm.Show();
+                historyForm.WindowState = FormWindowState.Normal;
+                historyForm.Activate();
             }
         }
 
