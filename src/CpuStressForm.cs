@@ -151,7 +151,7 @@ namespace myprocesses
             double value = (totalProcessorTime.TotalMilliseconds -
                 lastTotalProcessorTime.TotalMilliseconds) /
                 time.Subtract(lastTime).TotalMilliseconds /
-                Convert.ToDouble(Environment.ProcessorCount);
+                Environment.ProcessorCount;
             value *= 100;
             if (value < 0)
                 value = 0;

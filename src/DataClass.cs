@@ -116,7 +116,7 @@ namespace myprocesses
 		}
 		public static int getItemCount()
 		{
-			return DataClass.itemList.Count<itemStruct>();
+			return DataClass.itemList.Count;
 		}
 		public static bool findPid(int pid)
 		{

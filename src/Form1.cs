@@ -47,7 +47,7 @@ namespace myprocesses
             // This is a single-instance guard. A second copy started with no arguments exits. The
             // admin restart passes an argument, so the elevated copy can start while this one is
             // still running.
-            if ((Process.GetProcessesByName(thisprocessname).Length > 1) && (args.Count() == 1))
+            if ((Process.GetProcessesByName(thisprocessname).Length > 1) && (args.Length == 1))
             {
                 MessageBox.Show(System.Windows.Forms.Application.ProductName + " already running", System.Windows.Forms.Application.ProductName + " - Close");
                 Environment.Exit(0);
@@ -168,7 +168,7 @@ namespace myprocesses
             ComputerInfo ci = new ComputerInfo();
             totalMemory = ci.TotalPhysicalMemory;
             // Bytes are converted to whole megabytes. For example, 8589934592 bytes gives 8192.
-            totalMemoryMB = (int)(totalMemory / 1048576);
+            totalMemoryMB = totalMemory / 1048576;
         }
         
         public static bool IsAdministrator()
@@ -319,7 +319,7 @@ namespace myprocesses
             List<string> removedList = new List<string>();
             List<string> killedList = new List<string>();
             Process[] procList = Process.GetProcesses();
-            int procCount = procList.Count();
+            int procCount = procList.Length;
             bool changed = false;
             bool guardAlertAdded = false;
             bool guardAlertRemoved = false;
@@ -365,7 +365,7 @@ namespace myprocesses
                                 currProcNameList.RemoveAt(currProcNameList.IndexOf(kl));
                             }
                             // The counter leaves out processes that were just killed.
-                            procCount -= killedList.Count();
+                            procCount -= killedList.Count;
                         }
 
 
@@ -935,14 +935,14 @@ namespace myprocesses
                         // A count is disabled if it would push the running total past 100. For
                         // example, with 60 running, 50 and 100 are disabled and 5, 10 and 20 stay
                         // enabled.
-                        if (pb.Count() + currItemInt > processBombMenu_maxItems)
+                        if (pb.Length + currItemInt > processBombMenu_maxItems)
                             currItem.Enabled = false;
                         else
                             currItem.Enabled = true;
                     }
                 }
             }
-            if (pb.Count() == 0)
+            if (pb.Length == 0)
                 closeAllMenu.Enabled = false;
             else
                 closeAllMenu.Enabled = true;
@@ -954,7 +954,7 @@ namespace myprocesses
             string pr = "";          
 
             Process[] pb = Process.GetProcessesByName(processBombName);
-            if (pb.Count() == 0)
+            if (pb.Length == 0)
                 return;
             // The file path is read before killing, because it can no longer be read once the
             // process has exited. If it cannot be read, the file is not deleted.

@@ -169,7 +169,7 @@ namespace myprocesses
                     Double value = (lastTotalProcessorTime.TotalMilliseconds -
                         DataClass.itemList[i].lastTotalProcessorTime.TotalMilliseconds) /
                         lastTime.Subtract(DataClass.itemList[i].lastTime).TotalMilliseconds /
-                        Convert.ToDouble(Environment.ProcessorCount);
+                        Environment.ProcessorCount;
 
                     value *= 100;
 
@@ -742,8 +742,7 @@ namespace myprocesses
                         menu.Tag = i;
                         menu.Image = getColorImage(DataClass.itemList[i].color);
                         if (DataClass.itemList[i].killed)
-                            menu.Text = "Missed" +
-                                " - " + menu.Text;
+                            menu.Text = "Missed - " + menu.Text;
                         //-------------------------
                         if (DataClass.itemList[i].enabled)
                             menu.Text = "+ " + menu.Text;

@@ -197,7 +197,7 @@ namespace myprocesses
                     // the core count.
                     cpu = (totalProcessorTime.TotalMilliseconds - lastTotalProcessorTime.TotalMilliseconds) /
                         time.Subtract(lastTime).TotalMilliseconds /
-                        Convert.ToDouble(Environment.ProcessorCount);
+                        Environment.ProcessorCount;
                     cpu *= 100;
                     if (cpu < 0)
                         cpu = 0;

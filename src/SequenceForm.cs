@@ -128,7 +128,7 @@ namespace myprocesses
                         item.cpu = (sample.totalProcessorTime.TotalMilliseconds -
                             lastSample.totalProcessorTime.TotalMilliseconds) /
                             sample.time.Subtract(lastSample.time).TotalMilliseconds /
-                            Convert.ToDouble(Environment.ProcessorCount);
+                            Environment.ProcessorCount;
                         item.cpu *= 100;
                         if (item.cpu < 0)
                             item.cpu = 0;

@@ -35,7 +35,7 @@ namespace myprocesses
         private void SettingsForm_Load(object sender, EventArgs e)
         {
             Icon = Properties.Resources.seticonmulti;
-            this.Text = Application.ProductName + " - " + "Settings";
+            this.Text = Application.ProductName + " - Settings";
             fontSettings();
             setTheme();
             this.Tag = groupboxList;

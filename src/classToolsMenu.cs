@@ -83,7 +83,7 @@ namespace myprocesses
                 currentDirectory = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
 
                 string[] exeFilesInMainDir = Directory.GetFiles(currentDirectory, "*.exe");
-                for (int i=0;i < exeFilesInMainDir.Count();i++)
+                for (int i=0;i < exeFilesInMainDir.Length;i++)
                 {
                     // Reduces each path to a lowercase file name without extension, for example
                     // "C:\Apps\EasyInvert.EXE" becomes "easyinvert", so it can be compared with
