@@ -46,7 +46,7 @@ namespace myprocesses
             slPlaceholder.Text = "";
             toolStripStartMenu.Text = "Start";
             // 61 samples slide as in GraphForm; -1 marks a sample with no data.
-            for (int i = 0; i < 61; i++)
+            for (int i = 0; i < DataClass.dataPoint; i++)
             {
                 currentCpuList.Add(-1);
                 totalCpuList.Add(-1);
@@ -177,7 +177,7 @@ namespace myprocesses
             chart1.Series[totalSeriesName].Color = totalColor;
             chart1.Series[currentSeriesName].Points.Clear();
             chart1.Series[totalSeriesName].Points.Clear();
-            for (int i = 0; i < 61; i++)
+            for (int i = 0; i < DataClass.dataPoint; i++)
             {
                 chart1.Series[currentSeriesName].Points.Add(currentCpuList[i]);
                 chart1.Series[totalSeriesName].Points.Add(totalCpuList[i]);
@@ -208,10 +208,10 @@ namespace myprocesses
                 e.ElementType == ChartElementType.AxisLabels)
             {
                 // Points have no X values, so X is the 1-based point number and 61 is the newest.
-                if (e.Value == 61)
+                if (e.Value == DataClass.dataPoint)
                     e.LocalizedValue = "Now";
                 else
-                    e.LocalizedValue = "-" + (61 - e.Value).ToString() + "s";
+                    e.LocalizedValue = "-" + (DataClass.dataPoint - e.Value).ToString() + "s";
             }
             if (e.Format == "MyAxisY" &&
                 e.ElementType == ChartElementType.AxisLabels)

@@ -44,13 +44,13 @@ namespace myprocesses
 					item.cpuPercentList = new List<double>();
 					item.enabled = true;
 					// Holds dataPoint samples; -1 marks a slot with no reading yet.
-					for (int i = 0; i < 61; i++)
+					for (int i = 0; i < DataClass.dataPoint; i++)
 					{
 						item.cpuPercentList.Add(-1.0);
 					}
 					DataClass.itemList.Add(item);
 					// Keeps at most maxItem entries by dropping the oldest.
-					if (DataClass.itemList.Count > 8)
+					if (DataClass.itemList.Count > DataClass.maxItem)
 					{
 						DataClass.itemList.RemoveAt(0);
 					}
@@ -65,7 +65,7 @@ namespace myprocesses
 			Color result;
 			// With the list full, the newcomer reuses the colour of item 0, which addProcess
 			// removes right after adding, so eight colours stay distinct.
-			if (DataClass.itemList.Count == 8)
+			if (DataClass.itemList.Count == DataClass.maxItem)
 			{
 				result = DataClass.itemList[0].color;
 			}

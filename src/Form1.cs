@@ -967,7 +967,7 @@ namespace myprocesses
             foreach (Process p1 in pb)
             {
                 try
-                { p1.WaitForExit(processBombMenu_maxItems); } catch { }           
+                { p1.WaitForExit(100); } catch { }           
             }
             if (pr == "")
                 return;

@@ -224,7 +224,7 @@ namespace myprocesses
                 setTotalSeries(title, SequenceForm.seqFormCpuColor);
                 // After initTotalLists the total lists hold exactly 61 entries, so indexes 0–60
                 // are always valid.
-                for (int i = 0; i < 61; i++)
+                for (int i = 0; i < DataClass.dataPoint; i++)
                     chart1.Series[title].Points.Add(DataClass.totalCpuList[i]);
             }
             //-------------------
@@ -233,7 +233,7 @@ namespace myprocesses
                 string title = "RAM Total";
                 chart1.Series.Add(title);
                 setTotalSeries(title, SequenceForm.seqFormRamColor);
-                for (int i = 0; i < 61; i++)
+                for (int i = 0; i < DataClass.dataPoint; i++)
                     chart1.Series[title].Points.Add(DataClass.totalRamList[i]);
             }
         }
@@ -377,7 +377,7 @@ namespace myprocesses
                 for (int i = 0; i < item.cpuPercentList.Count; i++)
                     item.cpuPercentList[i] = -1;
             // Resets all 61 total samples to the no-data marker -1.
-            for (int i = 0; i < 61; i++)
+            for (int i = 0; i < DataClass.dataPoint; i++)
             {
                 DataClass.totalCpuList[i] = -1;
                 DataClass.totalRamList[i] = -1;
@@ -387,7 +387,7 @@ namespace myprocesses
         {
             DataClass.totalCpuList.Clear();
             DataClass.totalRamList.Clear();
-            for (int i = 0; i < 61; i++)
+            for (int i = 0; i < DataClass.dataPoint; i++)
             {
                 DataClass.totalCpuList.Add(-1);
                 DataClass.totalRamList.Add(-1);
@@ -416,10 +416,10 @@ namespace myprocesses
             {
                 // Points are added without X values, so X is the 1-based point number and 61 is
                 // the newest sample. E.g. 41 shows as "-20s".
-                if (e.Value == 61)
+                if (e.Value == DataClass.dataPoint)
                     e.LocalizedValue = "Now";
                 else
-                    e.LocalizedValue = "-" + (61 - e.Value).ToString() + "s";
+                    e.LocalizedValue = "-" + (DataClass.dataPoint - e.Value).ToString() + "s";
             }
             if (e.Format == "MyAxisY" &&
                 e.ElementType == ChartElementType.AxisLabels)

@@ -96,7 +96,7 @@ namespace myprocesses
             appNameTypeEnum appNameType = (appNameTypeEnum)Properties.Settings.Default.appNameType;
             // Stored 0 selects File Description. Every value other than 0 and productName falls
             // through to Process Name.
-            if ((int)appNameType == 0)
+            if (appNameType == appNameTypeEnum.fileDescription)
             {
                 rbFileDescription.Select();
             }
@@ -246,10 +246,10 @@ namespace myprocesses
             Properties.Settings.Default.customPath = tbCustomPath.Text.ToLower();
             // Written when neither of the first two buttons is checked. It mirrors the
             // fall-through branch in loadAllFromSettings.
-            int appNameType = 2;
+            int appNameType = (int)appNameTypeEnum.processName;
             if (rbFileDescription.Checked)
             {
-                appNameType = 0;
+                appNameType = (int)appNameTypeEnum.fileDescription;
             }
             else if (rbProductName.Checked)
             {
