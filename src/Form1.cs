@@ -49,7 +49,7 @@ namespace myprocesses
             // still running.
             if ((Process.GetProcessesByName(thisprocessname).Length > 1) && (args.Length == 1))
             {
-                MessageBox.Show(System.Windows.Forms.Application.ProductName + " already running", System.Windows.Forms.Application.ProductName + " - Close");
+                MessageBox.Show(Application.ProductName + " already running", Application.ProductName + " - Close");
                 Environment.Exit(0);
                 return;
             }
@@ -65,7 +65,7 @@ namespace myprocesses
             { DropDownMenuScrollWheelHandler.Enable(true); }
             catch { }
             this.Icon = Properties.Resources.iconmulti;
-            this.Text = System.Windows.Forms.Application.ProductName;            
+            this.Text = Application.ProductName;            
             toolsCtxMenu.DropDownItems.Clear();
             ClassToolsMenu.initToolsMenu(toolsCtxMenu);
             fontSettings();
@@ -92,7 +92,7 @@ namespace myprocesses
                 userOrAdminText = "User mode";
             // NotifyIcon.Text throws past 63 characters, so the product name plus the mode text
             // must stay within that.
-            notifyIcon1.Text = System.Windows.Forms.Application.ProductName + Environment.NewLine + userOrAdminText;
+            notifyIcon1.Text = Application.ProductName + Environment.NewLine + userOrAdminText;
 
 
            
@@ -108,8 +108,8 @@ namespace myprocesses
                 ProcessForm.cpuTotal.Enqueue(0);
                 ProcessForm.memoryTotal.Enqueue(0);
             }
-             programCtxMenu.Text = System.Windows.Forms.Application.ProductName;
-            versionCtxMenu.Text = "Version: " + System.Windows.Forms.Application.ProductVersion;
+             programCtxMenu.Text = Application.ProductName;
+            versionCtxMenu.Text = "Version: " + Application.ProductVersion;
             cpuCounter = new PerformanceCounter("Processor", "% Processor Time", "_Total");
             ramCounter = new PerformanceCounter("Memory", "Available MBytes");
             timer1.Start();            
@@ -550,7 +550,7 @@ namespace myprocesses
                         if (item is ToolStripMenuItem)
                         {
                             ToolStripMenuItem curItem = (ToolStripMenuItem)item;
-                            System.Windows.Forms.ToolStripMenuItem tmpItem = new ToolStripMenuItem();
+                            ToolStripMenuItem tmpItem = new ToolStripMenuItem();
                             tmpItem.Text = curItem.Text;
                             tmpItem.Image = curItem.Image;
                             tmpItem.Tag = curItem.Tag;
@@ -700,7 +700,7 @@ namespace myprocesses
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName + " Error");
+                MessageBox.Show(ex.Message, Application.ProductName + " Error");
             }
         }
 
@@ -797,7 +797,7 @@ namespace myprocesses
                     // The pid is the text after the last '-'. For example, "app-x - 1234" gives "
                     // 1234", and Convert accepts the surrounding spaces. If parsing fails, the Tag
                     // is -1.
-                    pid = System.Convert.ToInt32(retItem.menuText.Split('-').Last());                    
+                    pid = Convert.ToInt32(retItem.menuText.Split('-').Last());                    
                     tmpMenu.Tag = pid;
                 }
                 catch
@@ -853,11 +853,11 @@ namespace myprocesses
                 return;            
             if (e.Button == MouseButtons.Left)
             {
-                System.Windows.Forms.SendKeys.SendWait("{HOME}");
+                SendKeys.SendWait("{HOME}");
             }
             else if (e.Button == MouseButtons.Right)
             {
-                System.Windows.Forms.SendKeys.SendWait("{END}");
+                SendKeys.SendWait("{END}");
             }
         }
         
@@ -913,7 +913,7 @@ namespace myprocesses
                             Process.Start(path);
                         // Starts are spaced 50 ms apart. The thread is not joined, so the menu
                         // returns at once.
-                        System.Threading.Thread.Sleep(50);
+                        Thread.Sleep(50);
                     }
                     catch { }
                 }
@@ -999,7 +999,7 @@ namespace myprocesses
                     p.Kill();
                 }
             }catch { }
-            System.Environment.Exit(0);
+            Environment.Exit(0);
         }       
 
         private void removedMenu_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
