@@ -264,15 +264,15 @@ namespace myprocesses
             List<ProcessStruct> _ProcessStructList = new List<ProcessStruct>();
             foreach (ProcessStruct ps in ProcessStructList)
             {
-                int c = 0;
+                int samePathCount = 0;
                 foreach (ProcessStruct _ps in ProcessStructList)
                 {
                     if (ps.path == _ps.path)
                     {
-                        c++;
+                        samePathCount++;
                     }
                 }
-                if (c > 1)
+                if (samePathCount > 1)
                 {
                     _ProcessStructList.Add(ps);
                 }
@@ -300,24 +300,24 @@ namespace myprocesses
         public static void openProcessForm(ProcessStruct ps)
         {
             bool alreadyExists = false;
-            Form fr = null;
+            Form existingForm = null;
             foreach (Form f in Application.OpenForms)
             {
                 if (f.Text.EndsWith(" - " + ps.process.Id.ToString()))
                 {
                     alreadyExists = true;
-                    fr = f;
+                    existingForm = f;
 
                     break;
                 }
             }
             if (alreadyExists)
             {
-                if (fr.WindowState == FormWindowState.Minimized)
+                if (existingForm.WindowState == FormWindowState.Minimized)
                 {
-                    fr.WindowState = FormWindowState.Normal;
+                    existingForm.WindowState = FormWindowState.Normal;
                 }
-                fr.BringToFront();
+                existingForm.BringToFront();
             }
             else
             {

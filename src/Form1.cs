@@ -951,7 +951,7 @@ namespace myprocesses
         private void killAllProcessForm()
         {
             contextMenuStrip1.Close();
-            string pr = "";          
+            string path = "";          
 
             Process[] pb = Process.GetProcessesByName(processBombName);
             if (pb.Length == 0)
@@ -959,7 +959,7 @@ namespace myprocesses
             // The file path is read before killing, because it can no longer be read once the
             // process has exited. If it cannot be read, the file is not deleted.
             try
-            { pr = pb[0].MainModule.FileName; } catch { }
+            { path = pb[0].MainModule.FileName; } catch { }
             foreach (Process p1 in pb)
             {   try
                 { p1.Kill(); } catch { }
@@ -969,10 +969,10 @@ namespace myprocesses
                 try
                 { p1.WaitForExit(100); } catch { }           
             }
-            if (pr == "")
+            if (path == "")
                 return;
             try
-            { File.Delete(pr); } catch { }
+            { File.Delete(path); } catch { }
         }
         
         private void processBombMenu_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
