@@ -115,7 +115,7 @@ namespace myprocesses
             timer1.Start();            
             restartAsAdminCtxMenu.Visible = !IsAdministrator();            
             allProcessMenuInit();
-            getAvailableRAM();
+            getTotalRAM();
         }
         
         private void Form1_Shown(object sender, EventArgs e)
@@ -163,7 +163,7 @@ namespace myprocesses
             return retIcon;
         }
        
-        public void getAvailableRAM()
+        public void getTotalRAM()
         {
             ComputerInfo ci = new ComputerInfo();
             totalMemory = ci.TotalPhysicalMemory;
@@ -566,7 +566,7 @@ namespace myprocesses
                             if (tmpItem.Text == settingsCtxMenu.Text)
                             {
                                 tmpItem.Click -= new EventHandler(NewMenu_Click);
-                                tmpItem.Click += new EventHandler(NewItem_Click);
+                                tmpItem.Click += new EventHandler(customizeSettings_Click);
                             }
                             cm.Items.Add(tmpItem);
                         }
@@ -588,7 +588,7 @@ namespace myprocesses
             }
         }
         
-        private void NewItem_Click(object sender, EventArgs e)
+        private void customizeSettings_Click(object sender, EventArgs e)
         {
             using (SettingsForm settingsForm = new SettingsForm(settingsTabEnum.customize))
             {
