@@ -98,6 +98,7 @@ namespace myprocesses
             bool byScan = Equals(refreshMenu.Tag, 1);
             refreshMenu.Tag = null;
             object selectedPid = null;
+            int topIndex = byScan && listView1.TopItem != null ? listView1.TopItem.Index : 0;
             if (byScan && listView1.SelectedItems.Count > 0)
                 selectedPid = listView1.SelectedItems[0].Tag;
             //-------------
@@ -126,6 +127,8 @@ namespace myprocesses
             listView1.EndUpdate();
             if (selectedItem != null)
                 selectedItem.Selected = true;
+            if (topIndex > 0 && listView1.Items.Count > 0)
+                listView1.TopItem = listView1.Items[Math.Min(topIndex, listView1.Items.Count - 1)];
             trimHeader(listView1);
             slCount.Text = "Processes: " + listView1.Items.Count.ToString();
         }

@@ -72,9 +72,13 @@ namespace myprocesses.Tests
                 Assert.Equal("00first", list.Items[0].SubItems[2].Text);
                 Assert.Same(list.Items[0], list.TopItem);
                 list.Items[Row(list, self, 1)].Selected = true;
+                // Scrolled down, the list keeps its top row through a scan's refresh.
+                form.Height = 150;
+                list.TopItem = list.Items[2];
                 Stop(p);
                 Ui.Scan();
                 Assert.Equal(-1, Row(list, p.Id, 1));
+                Assert.Equal(2, list.TopItem.Index);
                 // The scan's refresh (Tag 1) keeps the user's row; a click on Refresh starts afresh.
                 Assert.Equal(self.ToString(), list.SelectedItems[0].SubItems[1].Text);
                 form.refreshMenu.PerformClick();
